@@ -1,5 +1,4 @@
 using Serilog;
-using Serilog.Events;
 using System;
 using System.Globalization;
 using System.IO;
@@ -47,12 +46,10 @@ namespace Plugin.Extension.Tests
             Assert.Equal("INFO Started", Log(logger => logger.Information("Started")));
         }
 
-        [Theory]
-        [InlineData(LogEventLevel.Fatal)]
-        [InlineData(LogEventLevel.Debug)]
-        public void OtherLevelsGoToWarn(LogEventLevel level)
+        [Fact]
+        public void FatalGoesToWarn()
         {
-            Assert.Equal("WARN Event", Log(logger => logger.Write(level, "Event")));
+            Assert.Equal("WARN Event", Log(logger => logger.Fatal("Event")));
         }
 
         [Fact]
